@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class carselections : MonoBehaviour
+{
+
+	void OnEnable ()
+	{
+		
+		gameObject.transform.GetChild (TruckSelectionScript.selectedBus).gameObject.SetActive (true);
+		
+		
+	}
+	void Update ()
+	{
+	
+	}
+}
