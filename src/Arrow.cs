@@ -7,7 +7,7 @@ public class Arrow : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-
+		GameConstants.arrowtarget = target;
 	}
 
 	void OnEnable ()

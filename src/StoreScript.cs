@@ -39,10 +39,7 @@ public class StoreScript : MonoBehaviour
 		{
 				table = new Hashtable ();
 				table.Add (GameConstants.string_Tag_For_InApp_Remove_Ads_Preference, -1);
-				string[] skus = new string[] {
-						GameConstants.string_Tag_For_InApp_Remove_Ads_Preference,
-				};
-				GoogleIAB.queryInventory (skus);
+				RestoreProducts ();
 		}
 
 
@@ -174,6 +171,10 @@ public class StoreScript : MonoBehaviour
 
 		public void RestoreProducts ()
 		{
+				string[] skus = new string[] {
+						GameConstants.string_Tag_For_InApp_Remove_Ads_Preference,
+				};
+				GoogleIAB.queryInventory (skus);
 		}
 
 

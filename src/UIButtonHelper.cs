@@ -56,14 +56,14 @@ public class UIButtonHelper : MonoBehaviour {
 	public void LoadNext_Level(int load_level)
 	{
 		Debug.Log("[UIButtonHelper]           LoadNext_Level");
-		
+		Application.LoadLevel(load_level);
 	}
 
 
 	public void Restart_Level(GameObject next){
 		
 		Debug.Log ("[UIButtonHelper]           Restart_Level");
-		
+		Application.LoadLevel (Application.loadedLevel);
 	}
 
 

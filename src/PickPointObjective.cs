@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class PickPointObjective : LevelObject
+{
+	public GameObject next;
+}
