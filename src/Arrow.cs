@@ -53,6 +53,6 @@ public class Arrow : MonoBehaviour
 
 	void OnDisable ()
 	{
-
+		LevelObject.Objective_Complete -= objectiveCallBack;
 	}
 }

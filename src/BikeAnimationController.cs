@@ -20,11 +20,11 @@ public class BikeAnimationController : MonoBehaviour
         
 		if(moveHorizontal>0)
 		{
-			steerLeft(moveHorizontal);
+			steerRight(moveHorizontal);
 		}
         if (moveHorizontal < 0)
 		{
-			steerRight(moveHorizontal);
+			steerLeft(moveHorizontal);
 		}
 
 	
@@ -45,7 +45,7 @@ public class BikeAnimationController : MonoBehaviour
 		{
 			steerLeft(-(steerAngle / maximumSteer));
 		}
-		if (steerAngle > 0 && steerAngle > maximumSteer) 
+		if (steerAngle > 0 && steerAngle > -maximumSteer) 
 		{
 			steerRight(steerAngle/maximumSteer);
 		}

@@ -19,6 +19,6 @@ public class CameraRotation : MonoBehaviour {
 		float distToTarget = directionToTarget.magnitude;
 		Transform tr= transform;
 		Vector3 dVector= directionToTarget/distToTarget;
-		Debug.DrawLine(transform.position,dVector,Color.red);
+		Debug.DrawLine(transform.position,transform.position+dVector,Color.red);
 	}
 }

@@ -82,5 +82,7 @@ public class CameraSwitcher : MonoBehaviour
 		}
 	}
 	void OnDisable ()
-	{}
+	{
+		gameObject.GetComponent<DialogButton> ().TouchDown_Click_Event -= switchCamera;
+	}
 }
