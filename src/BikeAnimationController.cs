@@ -15,7 +15,6 @@ public class BikeAnimationController : MonoBehaviour
 	void Update ()
 	{
 		float moveHorizontal = Input.GetAxis ("Horizontal");
-		float moveVertical = Input.GetAxis ("Vertical");
 
         
 		if(moveHorizontal>0)

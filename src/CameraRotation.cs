@@ -17,7 +17,6 @@ public class CameraRotation : MonoBehaviour {
 	
 		Vector3 directionToTarget=cameraTarget.position-transform.position;
 		float distToTarget = directionToTarget.magnitude;
-		Transform tr= transform;
 		Vector3 dVector= directionToTarget/distToTarget;
 		Debug.DrawLine(transform.position,transform.position+dVector,Color.red);
 	}
